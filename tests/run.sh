@@ -6,11 +6,10 @@ pass=0 fail=0
 check() { [ "$2" = "$3" ] && pass=$((pass + 1)) || { fail=$((fail + 1)); echo "FAIL $1: got [$2], want [$3]"; }; }
 ln -s "$(command -v sleep)" "$t/php"
 "$t/php" 60 & php=$!
-sleep 0.5; mkdir "$t/empty" && cd "$t/empty"
-out=$("$t/bin/AutoRunBgPHP"); rc=$?
+sleep 0.5; mkdir "$t/empty"
+out=$(cd "$t/empty" && "$t/bin/AutoRunBgPHP"); rc=$?
 wait $php; check "php is ended" $? 137
 check "no php.exe: nothing started, exit 1" "$rc:$out" "1:"
-cd - >/dev/null
 out=$(stubs/start.sh "$t/run"); rc=$?
 check "both scripts started in order, exit 1" "$rc:$out" '1:C:\inetpub\wwwroot\RaldaVanGit\websocket\bin\msmq-server.php started
 C:\inetpub\wwwroot\RaldaVanGit\BackgroundProcess\index.php started'
